@@ -66,12 +66,16 @@ namespace BeldaVex
         {
             DateTime Now = DateTime.UtcNow; ;
             var Zones = TimeZoneInfo.GetSystemTimeZones();
-            var hoursDifference = Hours - Now.Hour;
-            var minutesDifference = Minutes - Now.Minute;
+            var offsetMinutes = (Hours - Now.Hour) * 60 + Minutes - Now.Minute;
             var secondsDifference = Seconds - Now.Second;
 
-            // Only base offsets are compared, so daylight saving is ignored; a difference crossing
-            // midnight gives a negative hour value.
+            // A difference crossing midnight is brought into the real offsets, -12 h to +14 h.
+            if (offsetMinutes < -12 * 60) offsetMinutes += 24 * 60;
+            if (offsetMinutes > 14 * 60) offsetMinutes -= 24 * 60;
+            var hoursDifference = offsetMinutes / 60;
+            var minutesDifference = offsetMinutes % 60;
+
+            // Only base offsets are compared, so daylight saving is ignored.
             var Matches = Zones.Where(t => ((t.BaseUtcOffset.Hours == hoursDifference) && (t.BaseUtcOffset.Minutes == minutesDifference)));
 
             if (Matches.Count() > 0)
@@ -97,6 +101,21 @@ namespace BeldaVex
             set
             {
                 deviceConnection = value;
+            }
+        }
+
+        /// <summary>
+        /// The connection whose device is attached, the first generation first; null when none is.
+        /// </summary>
+        public static IndicatorDeviceConnectionV1 AttachedConnection
+        {
+            get
+            {
+                if (deviceConnection != null && deviceConnection.Attached)
+                    return deviceConnection;
+                if (deviceConnectionV2 != null && deviceConnectionV2.Attached)
+                    return deviceConnectionV2;
+                return null;
             }
         }
 
