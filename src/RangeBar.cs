@@ -78,6 +78,7 @@ namespace BeldaVex
             set
             {
                 lifetime = value;
+                SetSize();
             }
         }
         
@@ -93,12 +94,10 @@ namespace BeldaVex
             }
             set
             {
-                // Clamped to 20..90 percent. Setting it does not re-clamp the yellow threshold, so
-                // yellow may exceed green minus 10 until yellow is set again.
+                // Clamped to 20..90 percent. Yellow is set again so it stays at most green minus 10;
+                // its setter resizes and raises TresholdChanged.
                 greenTreshold = Math.Min(90, Math.Max(value,20));
-                SetSize();
-                if (TresholdChanged != null)
-                    TresholdChanged(this, new EventArgs());
+                YellowTreshold = yellowTreshold;
             }
         }
 
