@@ -30,7 +30,9 @@ namespace BeldaVex
         private DeviceDisconnectedPanel deviceDisconnectedPanel = new DeviceDisconnectedPanel();
 
         private ToolStripMenuItem deviceMenuItem = new ToolStripMenuItem("Device");
+        private ToolStripMenuItem deviceInfoMenuItem = new ToolStripMenuItem("Device Information..");
         private ToolStripMenuItem deviceStandbyMenuItem = new ToolStripMenuItem("Standby Settings..");
+        private ToolStripMenuItem deviceNotifyMenuItem = new ToolStripMenuItem("Notify Settings..");
 
         private LinkLabel.Link link = new LinkLabel.Link();
 
@@ -45,8 +47,12 @@ namespace BeldaVex
             // Clicking the firmware status label opens the same standby dialog as the Device menu.
             toolStripStatusFirmware.Click +=new EventHandler(deviceStandbyMenuItem_Click);
             deviceStandbyMenuItem.Click += new EventHandler(deviceStandbyMenuItem_Click);
+            deviceInfoMenuItem.Click += new EventHandler(deviceInfoMenuItem_Click);
+            deviceNotifyMenuItem.Click += new EventHandler(deviceNotifyMenuItem_Click);
             
+            deviceMenuItem.DropDownItems.Add(deviceInfoMenuItem);
             deviceMenuItem.DropDownItems.Add(deviceStandbyMenuItem);            
+            deviceMenuItem.DropDownItems.Add(deviceNotifyMenuItem);
 
             // The two connections watch different product IDs and share the same connect and
             // disconnect handlers, so either device generation drives the same UI.
@@ -360,6 +366,7 @@ namespace BeldaVex
                     if (Program.ConnectionV2.Attached) {
                         Program.ConnectionV2.LoadDeviceInformation();
                     }                    
+                    toolStripStatusFirmware.Text = "Firmware " + Program.AttachedConnection.FirmwareVersion;
                     // Index 1 places the Device menu between File and Help.
                     menuStrip1.Items.Insert(1, deviceMenuItem);
                     menuButtonStatus.Enabled = true;
@@ -460,6 +467,7 @@ namespace BeldaVex
         private ToolStripMenuItem fileToolStripMenuItem;
         private ToolStripMenuItem exitToolStripMenuItem;
         private ToolStripMenuItem helpToolStripMenuItem;
+        private ToolStripMenuItem helpToolStripMenuItem1;
         private ToolStripMenuItem aboutToolStripMenuItem;
         private MenuStrip menuStrip1;
         private Panel panel1;
@@ -491,6 +499,7 @@ namespace BeldaVex
             this.fileToolStripMenuItem = new ToolStripMenuItem();
             this.exitToolStripMenuItem = new ToolStripMenuItem();
             this.helpToolStripMenuItem = new ToolStripMenuItem();
+            this.helpToolStripMenuItem1 = new ToolStripMenuItem();
             this.aboutToolStripMenuItem = new ToolStripMenuItem();
             this.menuStrip1 = new MenuStrip();
             this.tableLayoutPanel1 = new TableLayoutPanel();
@@ -565,9 +574,16 @@ namespace BeldaVex
             // helpToolStripMenuItem
             // 
             this.helpToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+                this.helpToolStripMenuItem1,
                 this.aboutToolStripMenuItem});
             this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
             resources.ApplyResources(this.helpToolStripMenuItem, "helpToolStripMenuItem");
+            // 
+            // helpToolStripMenuItem1
+            // 
+            this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
+            resources.ApplyResources(this.helpToolStripMenuItem1, "helpToolStripMenuItem1");
+            this.helpToolStripMenuItem1.Click += new EventHandler(this.helpToolStripMenuItem1_Click);
             // 
             // aboutToolStripMenuItem
             // 
