@@ -156,7 +156,7 @@ namespace BeldaVex.Tests
             return form.Controls.OfType<TableLayoutPanel>().Single();
         }
 
-        private static StatusStrip Status(Form form)
+        internal static StatusStrip Status(Form form)
         {
             return form.Controls.OfType<StatusStrip>().Single();
         }

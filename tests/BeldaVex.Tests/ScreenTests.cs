@@ -170,7 +170,7 @@ namespace BeldaVex.Tests
                     okEnabled = Find<Button>(dialog, "buttonOK").Enabled;
                     dialog.Close();
                 });
-                form.Controls.OfType<StatusStrip>().Single().Items[0].PerformClick();
+                DeviceTests.Status(form).Items[0].PerformClick();
                 Assert.False(inputEnabled);
                 Assert.False(okEnabled);
             }
