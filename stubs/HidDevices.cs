@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace HIDDevice
@@ -87,7 +88,7 @@ namespace HIDDevice
             if (Directory.Exists(Folder))
             {
                 watcher.Path = Folder;
-                watcher.Created += (s, e) => Notify(window, DBT_DEVICEARRIVAL);
+                watcher.Created += (s, e) => { WaitUntilWritten(e.FullPath); Notify(window, DBT_DEVICEARRIVAL); };
                 watcher.Deleted += (s, e) => Notify(window, DBT_DEVICEREMOVECOMPLETE);
                 watcher.EnableRaisingEvents = true;
             }
@@ -99,6 +100,16 @@ namespace HIDDevice
             GCHandle watcher = GCHandle.FromIntPtr(handle);
             ((FileSystemWatcher)watcher.Target).Dispose();
             watcher.Free();
+        }
+
+        /// <summary>
+        /// Windows announces a device once it answers; a file being copied in is announced once it
+        /// holds its reports.
+        /// </summary>
+        private static void WaitUntilWritten(string path)
+        {
+            for (int i = 0; i < 50 && File.Exists(path) && new FileInfo(path).Length == 0; i++)
+                Thread.Sleep(20);
         }
 
         private static void Notify(IntPtr window, int eventType)
