@@ -233,24 +233,27 @@ namespace BeldaVex
         #region Device Menu Event Handlers
         private void deviceInfoMenuItem_Click(object sender, EventArgs e)
         {
-            DeviceInfoForm form = new DeviceInfoForm();
-            form.StartPosition = FormStartPosition.CenterParent;
-            form.ShowDialog(this.ParentForm);                        
+            using (DeviceInfoForm form = new DeviceInfoForm()) {
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.ShowDialog(this.ParentForm);
+            }
         }
 
         private void deviceNotifyMenuItem_Click(object sender, EventArgs e) {
-            NotifySettingsForm form = new NotifySettingsForm();
-            form.StartPosition = FormStartPosition.CenterParent;
-            form.ShowDialog(this.ParentForm);
+            using (NotifySettingsForm form = new NotifySettingsForm()) {
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.ShowDialog(this.ParentForm);
+            }
         }
 
         private void deviceStandbyMenuItem_Click(object sender, EventArgs e) {
-            StandByForm form = new StandByForm();
-            form.StartPosition = FormStartPosition.CenterParent;
-            // The info panel is reloaded only when the dialog is confirmed with OK.
-            if (form.ShowDialog(this.ParentForm) == DialogResult.OK) {
-                // Refresh Data
-                devicePanel.LoadData();
+            using (StandByForm form = new StandByForm()) {
+                form.StartPosition = FormStartPosition.CenterParent;
+                // The info panel is reloaded only when the dialog is confirmed with OK.
+                if (form.ShowDialog(this.ParentForm) == DialogResult.OK) {
+                    // Refresh Data
+                    devicePanel.LoadData();
+                }
             }
         }
         #endregion
@@ -404,8 +407,8 @@ namespace BeldaVex
         protected DialogResult ShowAboutForm()
         {
             // Create and show About dialog.
-            AboutForm aboutDlg = new AboutForm();
-            return aboutDlg.ShowDialog(this);            
+            using (AboutForm aboutDlg = new AboutForm())
+                return aboutDlg.ShowDialog(this);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
