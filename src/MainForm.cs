@@ -64,12 +64,13 @@ namespace BeldaVex
             Program.ConnectionV2.DeviceConnected += Connection_DeviceConnected;
             Program.ConnectionV2.DeviceDisconnected += Connection_DeviceDisconnected;
             
+            // Setting Checked raises CheckedChanged, which shows the disconnected panel while no
+            // device is attached yet; a device found below shows the info panel through
+            // Connection_DeviceConnected.
+            menuButtonStatus.Checked = true;
             // Register Notification Manager
             Program.Connection.RegisterDeviceNotification(this.Handle);
             Program.ConnectionV2.RegisterDeviceNotification(this.Handle);
-            // Setting Checked raises CheckedChanged, which shows the info panel, or the
-            // disconnected panel when no device is attached.
-            menuButtonStatus.Checked = true;
         }
 
         #region Child Panel Utility Functions
@@ -326,20 +327,24 @@ namespace BeldaVex
             // Invoke runs the body on the UI thread, since the event may be raised from wherever
             // the connection detects the change.
             this.Invoke(new MethodInvoker(() => {
-                    toolStripDeviceStatus.Text = DEVICE_STATUS_DISCONNECTED;
-                    // Items[0] is toolStripStatusFirmware, the first item added to the status
-                    // strip.
-                    statusStrip1.Items[0].Text = "";
+                    if (Program.AttachedConnection == null) {
+                        toolStripDeviceStatus.Text = DEVICE_STATUS_DISCONNECTED;
+                        // Items[0] is toolStripStatusFirmware, the first item added to the status
+                        // strip.
+                        statusStrip1.Items[0].Text = "";
 
-                    menuStrip1.Items.Remove(deviceMenuItem);
-                    menuButtonStatus.Enabled = false;
-                    menuButtonFactory.Enabled = false;
-                    menuButtonManual.Enabled = false;
-                    menuButtonInfo.Enabled = false;
+                        menuStrip1.Items.Remove(deviceMenuItem);
+                        menuButtonStatus.Enabled = false;
+                        menuButtonFactory.Enabled = false;
+                        menuButtonManual.Enabled = false;
+                        menuButtonInfo.Enabled = false;
+                    }
+                    else
+                        toolStripStatusFirmware.Text = "Firmware " + Program.AttachedConnection.FirmwareVersion;
                     
-                    // The menu buttons are already disabled at this point. Re-running the checked
-                    // button's ShowHide call swaps in the disconnected panel when neither
-                    // connection is attached.
+                    // Re-running the checked button's ShowHide call swaps in the disconnected
+                    // panel when neither connection is attached, else reloads the page with the
+                    // remaining device.
                     if (menuButtonStatus.Checked)
                         ShowHideInfoPanel(menuButtonStatus.Checked);
                     
@@ -391,6 +396,7 @@ namespace BeldaVex
                 }
                 catch (System.Exception exc) {
                     String msg = exc.Message;
+                    MessageBox.Show(this, msg, ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }));
         }

@@ -141,14 +141,40 @@ namespace BeldaVex.Tests
                 Assert.Equal("Device", form.MainMenuStrip.Items[1].Text);
 
                 folder.Unplug(DeviceFolder.V2);
-                MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-                wndProc.Invoke(form, new object[] { Message.Create(form.Handle, 0x0219, (IntPtr)0x8004, IntPtr.Zero) });
+                DeviceRemoved(form);
 
                 Assert.IsType<DeviceDisconnectedPanel>(Table(form).GetControlFromPosition(1, 1));
                 Assert.Equal("Device is Disconnected", Status(form).Items[1].Text);
                 Assert.Equal("", Status(form).Items[0].Text);
                 Assert.Equal(2, form.MainMenuStrip.Items.Count);
             }
+        }
+
+        [Fact]
+        public void MainFormStaysConnectedWhileTheOtherGenerationIsAttached()
+        {
+            using (var folder = new DeviceFolder(DeviceFolder.V1, DeviceFolder.V2))
+            using (var form = new MainForm())
+            {
+                Assert.Equal("Firmware 1.4", Status(form).Items[0].Text);
+
+                folder.Unplug(DeviceFolder.V1);
+                DeviceRemoved(form);
+
+                Assert.IsType<DeviceInfoPanel>(Table(form).GetControlFromPosition(1, 1));
+                Assert.Equal("Device is Connected", Status(form).Items[1].Text);
+                Assert.Equal("Firmware 2.1", Status(form).Items[0].Text);
+                Assert.Equal("Device", form.MainMenuStrip.Items[1].Text);
+            }
+        }
+
+        /// <summary>
+        /// Sends the window the message Windows sends when a device is removed.
+        /// </summary>
+        private static void DeviceRemoved(Form form)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            wndProc.Invoke(form, new object[] { Message.Create(form.Handle, 0x0219, (IntPtr)0x8004, IntPtr.Zero) });
         }
 
         internal static TableLayoutPanel Table(Form form)

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -44,14 +45,15 @@ namespace BeldaVex.Tests
         }
 
         /// <summary>
-        /// Answers the next dialog of type T once its modal loop runs.
+        /// Answers the next dialog of type T, and with the given title if one is given, once its
+        /// modal loop runs.
         /// </summary>
-        private static void AnswerDialog<T>(Action<T> answer) where T : Form
+        private static void AnswerDialog<T>(Action<T> answer, string title = null) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => title == null || f.Text == title);
                 if (dialog == null)
                     return;
                 timer.Dispose();
@@ -102,6 +104,8 @@ namespace BeldaVex.Tests
                 var rangeBar = Find<RangeBar>(panel, "rangeBar");
                 Find<NumericUpDown>(panel, "numericHours").Value = 48;
                 Assert.Equal(48 * 3600, rangeBar.LifeTime);
+                var toolTip = (ToolTip)typeof(RangeBar).GetField("toolTip", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(rangeBar);
+                Assert.Contains("19 hours 12 minutes", toolTip.GetToolTip(Find<Panel>(rangeBar, "panelGreen")));
 
                 rangeBar.GreenTreshold = 60;
                 rangeBar.YellowTreshold = 20;
@@ -135,6 +139,26 @@ namespace BeldaVex.Tests
                 Assert.Equal(DragDropEffects.Copy, drop.Effect);
                 Assert.StartsWith("02 00 EA 24 00 3C 14", folder.Report(DeviceFolder.V2, 2));
                 Assert.Contains("now configured", Find<Label>(panel, "labelStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void MainFormShowsTheErrorWhenTheDeviceCannotBeRead()
+        {
+            using (new DeviceFolder())
+            {
+                // A second-generation device that does not answer the clock report.
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "devices", DeviceFolder.V1),
+                    Path.Combine(Environment.GetEnvironmentVariable("INDICATOR_DEVICES"), DeviceFolder.V2));
+                bool errorShown = false;
+                AnswerDialog<Form>(dialog =>
+                {
+                    errorShown = true;
+                    dialog.Close();
+                }, "An error occured");
+                using (var form = new MainForm())
+                    Assert.IsType<DeviceDisconnectedPanel>(DeviceTests.Table(form).GetControlFromPosition(1, 1));
+                Assert.True(errorShown);
             }
         }
 
