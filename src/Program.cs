@@ -64,7 +64,7 @@ namespace BeldaVex
         /// </summary>
         public static TimeZoneInfo GetTimeZone(int Hours, int Minutes, int Seconds)
         {
-            DateTime Now = DateTime.UtcNow; ;
+            DateTime Now = DateTime.UtcNow;
             var Zones = TimeZoneInfo.GetSystemTimeZones();
             var offsetMinutes = (Hours - Now.Hour) * 60 + Minutes - Now.Minute;
             var secondsDifference = Seconds - Now.Second;
