@@ -329,9 +329,7 @@ namespace BeldaVex
             this.Invoke(new MethodInvoker(() => {
                     if (Program.AttachedConnection == null) {
                         toolStripDeviceStatus.Text = DEVICE_STATUS_DISCONNECTED;
-                        // Items[0] is toolStripStatusFirmware, the first item added to the status
-                        // strip.
-                        statusStrip1.Items[0].Text = "";
+                        toolStripStatusFirmware.Text = "";
 
                         menuStrip1.Items.Remove(deviceMenuItem);
                         menuButtonStatus.Enabled = false;
@@ -395,8 +393,7 @@ namespace BeldaVex
                         ShowHideManualPanel(menuButtonManual.Checked); 
                 }
                 catch (System.Exception exc) {
-                    String msg = exc.Message;
-                    MessageBox.Show(this, msg, ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(this, exc.Message, ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }));
         }
